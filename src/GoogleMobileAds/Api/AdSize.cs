@@ -1,0 +1,6 @@
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+namespace GoogleMobileAds.Api
+{
+}
