@@ -1,0 +1,50 @@
+// Stand-in for the Google Mobile Ads plug-in (an ad service, not rebuilt): a banner that prints what it
+// would show or hide, and the request and event types the scripts and interfaces name.
+using System;
+using UnityEngine;
+
+namespace GoogleMobileAds.Api
+{
+    public class BannerView
+    {
+        private readonly string adUnitId;
+        private readonly AdSize adSize;
+        private readonly AdPosition position;
+
+        public BannerView(string adUnitId, AdSize adSize, AdPosition position)
+        {
+            this.adUnitId = adUnitId;
+            this.adSize = adSize;
+            this.position = position;
+        }
+
+        public void LoadAd(AdRequest request)
+        {
+            Debug.Log("BannerView.LoadAd " + adUnitId + " " + adSize.width + "x" + adSize.height + " " + position + ": shown");
+        }
+
+        public void Hide()
+        {
+            Debug.Log("BannerView.Hide " + adUnitId);
+        }
+    }
+
+    public class AdRequest
+    {
+        public class Builder
+        {
+            public AdRequest Build()
+            {
+                return new AdRequest();
+            }
+        }
+    }
+
+    public class AdFailedToLoadEventArgs : EventArgs
+    {
+    }
+
+    public class CustomNativeEventArgs : EventArgs
+    {
+    }
+}
