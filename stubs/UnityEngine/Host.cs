@@ -4,6 +4,7 @@
 // children, running frames, a tap on an object, and the folders behind the data paths.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -85,15 +86,20 @@ namespace UnityEngine
             Engine.tapped = target.GetComponent<Collider>();
         }
 
-        // Calls a script's public or private method by name, as a UI button or an animation event does.
-        public static object Call(Component target, string method)
+        // A UI button press: calls the public method of the object's component that has it, as a
+        // Button's onClick does. False where no component has it.
+        public static bool Click(GameObject target, string method)
         {
-            return Engine.Call(target, method);
-        }
-
-        public static bool Has(Component target, string method)
-        {
-            return Engine.FindMethod(target.GetType(), method) != null;
+            foreach (Component c in target.components.ToArray())
+            {
+                MethodInfo m = Engine.FindMethod(c.GetType(), method);
+                if (m != null && m.IsPublic)
+                {
+                    Engine.Call(c, method);
+                    return true;
+                }
+            }
+            return false;
         }
 
         public static List<GameObject> SceneObjects()
