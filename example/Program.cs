@@ -46,6 +46,18 @@ public static class Commands
         int space = line.IndexOf(' ');
         string command = space < 0 ? line : line.Substring(0, space);
         string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
+        try
+        {
+            Dispatch(command, rest);
+        }
+        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is OverflowException)
+        {
+            Console.WriteLine("error: " + e.Message);
+        }
+    }
+
+    private static void Dispatch(string command, string rest)
+    {
         switch (command)
         {
             case "scene":
@@ -82,10 +94,14 @@ public static class Commands
                 Console.WriteLine(field == null ? "error: Global has no field " + rest : rest + " = " + Format(field.GetValue(null)));
                 break;
             case "show":
-                GameObject shown = Find(rest);
+                GameObject shown = Host.SceneObjects(true).FirstOrDefault(g => g.name == rest);
                 if (shown)
                 {
                     Show(shown);
+                }
+                else
+                {
+                    Console.WriteLine("error: no object " + rest);
                 }
                 break;
             case "texts":

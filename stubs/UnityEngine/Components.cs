@@ -192,8 +192,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public int buildIndex { get; internal set; }
-
-        public string name { get; internal set; }
     }
 
     public static class SceneManager
@@ -217,7 +215,7 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene()
         {
-            return new Scene { buildIndex = Engine.activeScene, name = Host.scenes[Engine.activeScene].Key };
+            return new Scene { buildIndex = Engine.activeScene };
         }
     }
 }

@@ -30,26 +30,26 @@ namespace UnityEngine
         private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
         // The active objects of the loaded scene, parents before children.
-        internal static List<GameObject> SceneObjects()
+        internal static List<GameObject> SceneObjects(bool inactiveToo = false)
         {
             List<GameObject> found = new List<GameObject>();
             foreach (GameObject root in roots.ToArray())
             {
-                Walk(root, found);
+                Walk(root, found, inactiveToo);
             }
             return found;
         }
 
-        private static void Walk(GameObject g, List<GameObject> found)
+        private static void Walk(GameObject g, List<GameObject> found, bool inactiveToo = false)
         {
-            if (!g.active)
+            if (!g.active && !inactiveToo)
             {
                 return;
             }
             found.Add(g);
             foreach (Transform child in g.transform.children.ToArray())
             {
-                Walk(child.gameObject, found);
+                Walk(child.gameObject, found, inactiveToo);
             }
         }
 

@@ -102,9 +102,10 @@ namespace UnityEngine
             return false;
         }
 
-        public static List<GameObject> SceneObjects()
+        // The loaded scene's objects, the inactive ones too where asked.
+        public static List<GameObject> SceneObjects(bool inactiveToo = false)
         {
-            return Engine.SceneObjects();
+            return Engine.SceneObjects(inactiveToo);
         }
 
         public static string State(Animator animator)

@@ -118,8 +118,6 @@ namespace UnityEngine
 
         public string tag { get; set; } = "Untagged";
 
-        public bool activeSelf { get { return active; } }
-
         public bool activeInHierarchy
         {
             get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
