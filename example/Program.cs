@@ -65,7 +65,12 @@ public static class Commands
                 break;
             case "click":
                 int last = rest.LastIndexOf(' ');
-                GameObject button = last < 0 ? null : Find(rest.Substring(0, last));
+                if (last < 0)
+                {
+                    Console.WriteLine("error: click takes OBJECT METHOD");
+                    break;
+                }
+                GameObject button = Find(rest.Substring(0, last));
                 if (button && !Host.Click(button, rest.Substring(last + 1)))
                 {
                     Console.WriteLine("error: " + button.name + " has no method " + rest.Substring(last + 1));
