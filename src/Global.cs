@@ -58,7 +58,7 @@ public class Global {
 	public static int[] red_yellow_green_blue_switchButton = new int[7];
 	public static int[] tv_rimoconnumber = new int[7];
 
-	// 答え: the count of each code can reach 7, so each has a seventh, unused place.
+	// 答え: tana5's eight moves use all eight places; the three six-step codes leave a seventh unused.
 	public static int[] tana5_NowValue_atariValue = {2, 6, 4, 1, 8, 5, 3, 7};
 	public static int[] green_switchButton_atariValue = {3, 1, 4, 1, 5, 2, 0};
 	public static int[] red_yellow_green_blue_switchButton_atariValue = {1, 3, 2, 4, 4, 1, 0};

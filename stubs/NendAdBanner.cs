@@ -1,22 +1,18 @@
-// Stand-in for the nend ad plug-in (an ad service, not rebuilt): a banner that prints and keeps
-// whether it is shown.
+// Stand-in for the nend ad plug-in (an ad service, not rebuilt): a banner that prints when it is
+// shown or hidden.
 using UnityEngine;
 
 namespace NendUnityPlugin.AD
 {
     public class NendAdBanner : MonoBehaviour
     {
-        public bool shown { get; private set; }
-
         public void Show()
         {
-            shown = true;
             Debug.Log("NendAdBanner.Show " + name);
         }
 
         public void Hide()
         {
-            shown = false;
             Debug.Log("NendAdBanner.Hide " + name);
         }
     }

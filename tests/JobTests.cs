@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using NendUnityPlugin.AD;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -97,13 +96,13 @@ public class JobTests : HostTest
     public void Job05_share_copies_the_image_to_the_cache_and_hands_it_to_the_share_service()
     {
         string image = Path.Combine(CacheFolder, "shareimage.png");
-        Run("click Canvas tweetButton");
+        string output = Run("click Canvas tweetButton");
         Assert.Equal(File.ReadAllBytes(Path.Combine(Application.streamingAssetsPath, "srcimage.png")), File.ReadAllBytes(image));
-        Assert.Equal(image, SocialConnector.SocialConnector.lastImagePath);
-        Assert.StartsWith("http://share.example/", SocialConnector.SocialConnector.lastUrl);
-        Assert.StartsWith("謎解きホラー脱出ゲーム", SocialConnector.SocialConnector.lastText);
+        string share = output.Split('\n').Single(line => line.StartsWith("SocialConnector.Share \"謎解きホラー脱出ゲーム"));
+        Assert.Contains("\" http://share.example/", share);
+        Assert.EndsWith(" " + image, share.TrimEnd());
         File.Delete(image);
-        string output = Run("scene ending", "click Tweet_ending_backGUI tweetButton");
+        output = Run("scene ending", "click Tweet_ending_backGUI tweetButton");
         Assert.True(File.Exists(image));
         Assert.Contains("SocialConnector.Share", output);
     }
@@ -123,13 +122,11 @@ public class JobTests : HostTest
         string output = Run("scene title");
         Assert.Contains("NendAdBanner.Show nend_banner_Top", output);
         Assert.Contains("BannerView.LoadAd", output);
-        NendAdBanner nend = Find("nend_banner_Top").GetComponent<NendAdBanner>();
-        Assert.True(nend.shown);
         output = Run("click Canvas startbutton");
-        Assert.False(nend.shown);
+        Assert.Contains("NendAdBanner.Hide nend_banner_Top", output);
         Assert.Contains("BannerView.Hide", output);
         output = Run("scene ending");
-        Assert.True(Find("nend_banner_Top").GetComponent<NendAdBanner>().shown);
+        Assert.Contains("NendAdBanner.Show nend_banner_Top", output);
         Assert.Contains("BannerView.LoadAd", output);
     }
 

@@ -12,8 +12,6 @@ public class RuleTests : HostTest
         Taps("greenButton3", "greenButton2");
         Assert.Equal(1, Global.green_switchButton_count);
         Assert.Equal(new int[7], Global.green_switchButton);
-        Taps(JobTests.GreenAnswer);
-        Assert.True(Global.green_switchButton_atari);
         Taps("red_button", "red_button");
         Assert.Equal(1, Global.red_yellow_green_blue_switchButton_count);
         Assert.Equal(new int[7], Global.red_yellow_green_blue_switchButton);

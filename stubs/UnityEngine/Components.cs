@@ -121,7 +121,6 @@ namespace UnityEngine
 
     public struct Ray
     {
-        public Vector3 origin;
     }
 
     public struct RaycastHit
@@ -131,7 +130,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static Vector3 mousePosition { get; internal set; }
+        public static Vector3 mousePosition { get; }
 
         public static bool GetMouseButtonDown(int button)
         {
@@ -152,7 +151,7 @@ namespace UnityEngine
 
         public Ray ScreenPointToRay(Vector3 position)
         {
-            return new Ray { origin = transform.position };
+            return new Ray();
         }
     }
 

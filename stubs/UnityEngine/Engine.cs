@@ -245,11 +245,6 @@ namespace UnityEngine
                 {
                     Remove(g);
                 }
-                else if (obj is Component c)
-                {
-                    c.destroyed = true;
-                    c.gameObject.components.Remove(c);
-                }
             }
             toDestroy.Clear();
             mouseDown = false;

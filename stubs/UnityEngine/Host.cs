@@ -66,9 +66,9 @@ namespace UnityEngine
             return c;
         }
 
-        public static void Frame(float deltaTime = 1f / 30f)
+        public static void Frame()
         {
-            Engine.Frame(deltaTime);
+            Engine.Frame(1f / 30f);
         }
 
         public static void Run(float seconds)

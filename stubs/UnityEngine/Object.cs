@@ -31,11 +31,6 @@ namespace UnityEngine
         {
             Engine.Destroy(obj);
         }
-
-        public override string ToString()
-        {
-            return name;
-        }
     }
 
     public class Component : Object
@@ -48,7 +43,7 @@ namespace UnityEngine
 
         public override string name { get { return owner.name; } set { owner.name = value; } }
 
-        internal override bool alive { get { return !destroyed && owner != null && owner.alive; } }
+        internal override bool alive { get { return owner != null && owner.alive; } }
 
         public T GetComponent<T>()
         {
@@ -60,7 +55,6 @@ namespace UnityEngine
         {
             Component c = (Component)MemberwiseClone();
             c.owner = copy;
-            c.destroyed = false;
             return c;
         }
     }
