@@ -59,6 +59,11 @@ public class hajimekara_saveDelete_GUI : MonoBehaviour {
             // match what a fresh game expects.
             Global.hajimekara = false;
             Global.loadTrue = false;
+            Global.kakudaiTrue = false;
+            Global.koudouFuka = false;
+            Global.end = false;
+            Global.bed_kaicyuudentouTrue = false;
+            Global.nowitemNum = 0;
             for (int i = 0; i < Global.itemGetNum.Length; i++)
             {
                 Global.itemGetNum[i] = false;
@@ -85,6 +90,10 @@ public class hajimekara_saveDelete_GUI : MonoBehaviour {
             Global.reibouki_denchiTrue = false;
             Global.reibouki_dengenTrue = false;
             Global.pad_passNumber_atari = false;
+            for (int i = 0; i < Global.pad_passNumber.Length; i++)
+            {
+                Global.pad_passNumber[i] = 0;
+            }
             for (int i = 0; i < Global.rightTana_hikidasiTrue.Length; i++)
             {
                 Global.rightTana_hikidasiTrue[i] = false;
@@ -100,7 +109,17 @@ public class hajimekara_saveDelete_GUI : MonoBehaviour {
                 Global.Tana5_hikidasiTrue[i] = false;
             }
             Global.red_yellow_green_blue_switchButton_atari = false;
+            Global.red_yellow_green_blue_switchButton_count = 1;
+            for (int i = 0; i < Global.red_yellow_green_blue_switchButton.Length; i++)
+            {
+                Global.red_yellow_green_blue_switchButton[i] = 0;
+            }
             Global.green_switchButton_atari = false;
+            Global.green_switchButton_count = 1;
+            for (int i = 0; i < Global.green_switchButton.Length; i++)
+            {
+                Global.green_switchButton[i] = 0;
+            }
             Global.cyokinbako_open_true = false;
             Global.clock_NotNejiTrue = false;
             Global.clock_denchiValue = 1;
@@ -108,7 +127,19 @@ public class hajimekara_saveDelete_GUI : MonoBehaviour {
             Global.tv_rimoconNowNumber = 0;
             Global.tv_rimoconnumber_dengenTrue = false;
             Global.tv_rimoconnumber_atari = false;
+            Global.tv_rimoconnumber_count = 1;
+            for (int i = 0; i < Global.tv_rimoconnumber.Length; i++)
+            {
+                Global.tv_rimoconnumber[i] = 0;
+            }
             Global.kinko_atari = false;
+            Global.kinko_rotateNum = 1;
+            Global.kinko_rightRoate_count = 0;
+            Global.kinko_leftRoate_count = 0;
+            for (int i = 0; i < Global.kinko_seikaiTrue.Length; i++)
+            {
+                Global.kinko_seikaiTrue[i] = false;
+            }
             Global.lightSwitch = false;
             for (int i = 0;i< Global.monster_Trigger.Length; i++)
             {
@@ -181,6 +212,13 @@ public class hajimekara_saveDelete_GUI : MonoBehaviour {
             if (ES2.Exists("Global.pad_passNumber_atari"))
             {
                 ES2.Delete("Global.pad_passNumber_atari");
+            }
+            for (int i = 0; i < Global.pad_passNumber.Length; i++)
+            {
+                if (ES2.Exists("Global.pad_passNumber[" + i + "]"))
+                {
+                    ES2.Delete("Global.pad_passNumber[" + i + "]");
+                }
             }
             for (int i = 0; i < Global.rightTana_hikidasiTrue.Length; i++)
             {

@@ -52,9 +52,14 @@ public class JobTests : HostTest
         ES2.Save(5, "Global.hintNum");
         ES2.Save(true, "Global.itemGetNum[3]");
         ES2.Save(true, "Global.kinko_atari");
+        ES2.Save(6, "Global.pad_passNumber[0]");
         Global.hintNum = 5;
         Global.itemGetNum[3] = true;
         Global.kinko_atari = true;
+        Global.pad_passNumber = new[] { 6, 9, 2, 5 };
+        Global.kinko_rightRoate_count = 11;
+        Global.kinko_leftRoate_count = 6;
+        Global.end = true;
         Global.language = 1;
         Run("scene title", "click Canvas startbutton");
         Assert.Equal("Save data will be deleted.\nIs it OK?", TextOf("hajimekara_saveDelete_text"));
@@ -69,7 +74,12 @@ public class JobTests : HostTest
         Assert.False(Global.itemGetNum[3]);
         Assert.False(Global.kinko_atari);
         Assert.False(Global.hajimekara);
+        Assert.Equal(new[] { 0, 0, 0, 0 }, Global.pad_passNumber);
+        Assert.Equal(0, Global.kinko_rightRoate_count);
+        Assert.Equal(0, Global.kinko_leftRoate_count);
+        Assert.False(Global.end);
         Assert.False(ES2.Exists("Global.hintNum"));
+        Assert.False(ES2.Exists("Global.pad_passNumber[0]"));
         Assert.False(ES2.Exists("Global.itemGetNum[3]"));
         Assert.False(ES2.Exists("Global.kinko_atari"));
         Assert.NotNull(Find("feedIn_Black(Clone)"));
