@@ -89,6 +89,13 @@ public class tweetScene : MonoBehaviour {
 		
 	}
     /// <summary>
+    /// Each visit requests its own banner, so it is destroyed with this screen, whichever button leaves it.
+    /// </summary>
+    private void OnDestroy()
+    {
+        bannerView.Destroy();
+    }
+    /// <summary>
     /// Opens bokin_GUI, then destroys this object, so this screen's buttons go with it.
     /// </summary>
     public void bokinbutton()

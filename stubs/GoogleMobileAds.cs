@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plug-in (an ad service, not rebuilt): a banner that prints what it
-// would show or hide, and the request and event types the scripts and interfaces name.
+// would show, hide or destroy, and the request and event types the scripts and interfaces name.
 using System;
 using UnityEngine;
 
@@ -26,6 +26,11 @@ namespace GoogleMobileAds.Api
         public void Hide()
         {
             Debug.Log("BannerView.Hide " + adUnitId);
+        }
+
+        public void Destroy()
+        {
+            Debug.Log("BannerView.Destroy " + adUnitId);
         }
     }
 

@@ -428,8 +428,10 @@ public class JobTests : HostTest
     public void Job23_donation_screens_lead_back_to_the_share_screen()
     {
         Global.language = 1;
-        Run("scene ending", "click Tweet_ending_backGUI bokinbutton");
+        Run("scene ending");
+        string output = Run("click Tweet_ending_backGUI bokinbutton");
         Assert.Null(Find("Tweet_ending_backGUI"));
+        Assert.Contains("BannerView.Destroy", output);
         Assert.Equal("Send money to developers.", TextOf("bokin120ButtonText"));
         Run("click bokin_GUI(Clone) bokin118800Button");
         Assert.Null(Find("bokin_GUI(Clone)"));

@@ -1,5 +1,5 @@
 // Stand-in for Unity's player loop: the loaded scene, Awake and Start, frames, Invoke, coroutines,
-// destroys at the end of the frame and scene loads.
+// destroys (with OnDestroy) at the end of the frame and scene loads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -163,6 +163,10 @@ namespace UnityEngine
 
         private static void MarkDestroyed(GameObject g)
         {
+            foreach (MonoBehaviour m in g.components.OfType<MonoBehaviour>().Where(m => m.awoken))
+            {
+                Call(m, "OnDestroy");
+            }
             g.destroyed = true;
             foreach (Transform child in g.transform.children)
             {
