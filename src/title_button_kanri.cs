@@ -67,6 +67,11 @@ public class title_button_kanri : MonoBehaviour
 	private void Start ()
 	{
 	}
+	// Each visit requests its own banner, so it is destroyed when the title scene is left.
+	private void OnDestroy ()
+	{
+		bannerView.Destroy ();
+	}
 
 	/// <summary>
 	/// Labels are rewritten every frame, so a language change shows at once. A language outside
