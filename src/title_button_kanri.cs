@@ -206,6 +206,7 @@ public class title_button_kanri : MonoBehaviour
 
 		var imagePath = Application.temporaryCachePath + "/shareimage.png";
 		System.IO.File.WriteAllBytes (imagePath, www.bytes);
+		www.Dispose ();
 
 		SocialConnector.SocialConnector.Share (text, url, imagePath);
 	}

@@ -130,6 +130,7 @@ public class tweetScene : MonoBehaviour {
 
         var imagePath = Application.temporaryCachePath + "/shareimage.png";
         System.IO.File.WriteAllBytes(imagePath, www.bytes);
+        www.Dispose();
 
         SocialConnector.SocialConnector.Share(text, url, imagePath);
     }

@@ -38,13 +38,18 @@ namespace UnityEngine
     }
 
     // Reads the file at its path; a coroutine that yields it goes on in the next frame.
-    public class WWW
+    public class WWW : IDisposable
     {
         public readonly byte[] bytes;
 
         public WWW(string url)
         {
             bytes = File.ReadAllBytes(url.StartsWith("file://") ? url.Substring(7) : url);
+        }
+
+        // The bytes are managed memory here, so there is no native buffer to release.
+        public void Dispose()
+        {
         }
     }
 
