@@ -90,13 +90,13 @@ public class tv_rimocon : MonoBehaviour {
 		
 
 		//暗証番号入力
-		for (int i = Global.tv_rimoconnumber_count, r = 0; r < i; r++) {
+		for (int count = Global.tv_rimoconnumber_count, r = 0; r < count; r++) {
 			if (Global.tv_rimoconnumber [r] != Global.tv_rimoconnumber_atariValue [r]) {
 				Global.tv_rimoconnumber_count = 1;
 				for (int f = 0; f < Global.tv_rimoconnumber.Length; f++) {
 					Global.tv_rimoconnumber [f] = 0;
 				}
-			} else if(i == Global.tv_rimoconnumber_count &&  Global.tv_rimoconnumber_count < 7){
+			} else if(count == Global.tv_rimoconnumber_count &&  Global.tv_rimoconnumber_count < 7){
 				//正しい入力番号であれば、配列変数を加える
 					Global.tv_rimoconnumber[r] = Global.tv_rimoconnumber_atariValue[r];
 				Global.tv_rimoconnumber_count++;
@@ -132,9 +132,9 @@ public class tv_rimocon : MonoBehaviour {
 					ES2.Save<bool> (Global.hintTrue [9], "Global.hintTrue[9]");
 					// hintNum moves to the lowest unset hint from index 1 (index 0 is never
 					// chosen). If all are set it stays unchanged. return leaves tapdown.
-					for (int yyy = 1; yyy < Global.hintTrue.Length; yyy++) {
-						if (Global.hintTrue [yyy] == false) {
-							Global.hintNum = yyy;
+					for (int i = 1; i < Global.hintTrue.Length; i++) {
+						if (Global.hintTrue [i] == false) {
+							Global.hintNum = i;
 							ES2.Save<int> (Global.hintNum, "Global.hintNum");
 							return;
 						}
