@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 using UnityEngine.UI;
 
 /// <summary>
@@ -10,8 +9,6 @@ using UnityEngine.UI;
 public class text_language_change : MonoBehaviour
 {
     Text languagetext;
-
-    static Dictionary<string,int> cn;
 
     /// <summary>
     /// Awake runs once per instance, before any Start. Scripts that read the label in Start
