@@ -100,11 +100,11 @@ public class tweetScene : MonoBehaviour {
     /// </summary>
     public void bokinbutton()
     {
-        if (buttonPressTrue == false && buttonPressTrue == false)
+        if (buttonPressTrue == false)
         {
-            GameObject prefabFeedIn = (GameObject)Instantiate(Resources.Load("prefab/bokin_GUI"), transform.position, Quaternion.identity);
-            prefabFeedIn.transform.SetParent(GameObject.Find("Canvas").transform);
-            prefabFeedIn.transform.localScale = new Vector3(1, 1, 1);
+            GameObject prefabBokin = (GameObject)Instantiate(Resources.Load("prefab/bokin_GUI"), transform.position, Quaternion.identity);
+            prefabBokin.transform.SetParent(GameObject.Find("Canvas").transform);
+            prefabBokin.transform.localScale = new Vector3(1, 1, 1);
             Destroy(gameObject);
         }
     }
@@ -137,7 +137,7 @@ public class tweetScene : MonoBehaviour {
 
     public void hyoukabutton()
     {
-        if (buttonPressTrue == false && buttonPressTrue == false)
+        if (buttonPressTrue == false)
         {
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.silentroom");
         }
